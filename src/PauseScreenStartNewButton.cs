@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PauseScreenStartNewButton : PauseScreenButton 
+{
+	public PauseScreenStartNewButton()
+	{
+	}
+	
+	void OnMouseUp()
+	{
+		if (PauseScreen.Instance.ButtonsActive && isMouseOver)
+		{
+			Reset();
+			
+			// Starts the new game before the pause screen turns off.
+			CubistryGame.Instance.StartNewGame();
+			
+			PauseScreen.Instance.TurnOff();
+		}
+	}
+}

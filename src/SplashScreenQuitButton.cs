@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class SplashScreenQuitButton : SplashScreenButton
+{
+	public SplashScreenQuitButton()
+	{
+	}
+
+	void OnMouseUp()
+	{
+		if (SplashScreen.Instance.ButtonsActive && isMouseOver)
+		{
+			Reset();
+		
+			// Shows the thanks screen, then hides the splash screen.
+			ThanksForPlayingScreen.Instance.TurnOn();
+			SplashScreen.Instance.TurnOff();
+			SoundManager.Instance.PlayMouseUp();
+		}
+	}
+}
