@@ -1,0 +1,2 @@
+public class NewRecordScreen : ScreenBase<NewRecordScreen> {
+}

@@ -1,0 +1,2 @@
+public class PauseScreen : ScreenBase<PauseScreen> {
+}
