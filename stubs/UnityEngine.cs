@@ -53,6 +53,7 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find( string name ) => scene.Find( o => o.name == name && o.activeSelf );
+
 		public void SetActive( bool value )
 		{
 			if( activeSelf != value )
@@ -154,6 +155,7 @@ namespace UnityEngine
 		public static event Action quitting;
 
 		public static void OpenURL( string url ) => Console.WriteLine( "open URL " + url );
+
 		public static void Quit()
 		{
 			Console.WriteLine( "quit" );
