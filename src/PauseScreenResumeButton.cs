@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class PauseScreenResumeButton : PauseScreenButton 
 {
-	public PauseScreenResumeButton()
-	{
-	}
-	
 	void OnMouseUp()
 	{
 		// Acts only when the release happens over this button while the pause screen accepts

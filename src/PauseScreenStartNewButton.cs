@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class PauseScreenStartNewButton : PauseScreenButton 
 {
-	public PauseScreenStartNewButton()
-	{
-	}
-	
 	void OnMouseUp()
 	{
 		if (PauseScreen.Instance.ButtonsActive && isMouseOver)

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class PauseScreenStopButton : PauseScreenButton 
 {
-	public PauseScreenStopButton()
-	{
-	}
-	
 	void OnMouseUp()
 	{
 		if (PauseScreen.Instance.ButtonsActive && isMouseOver)

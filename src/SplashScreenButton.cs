@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class SplashScreenButton : ButtonBase
 {
-	public SplashScreenButton()
-	{
-	}
-
     /// <summary>
     /// Hover enter and exit are ignored while the splash screen does not accept input.
     /// </summary>

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class SplashScreenCreditsButton : SplashScreenButton
 {
-	public SplashScreenCreditsButton()
-	{
-	}
-	
 	void OnMouseUp()
 	{
 		if (SplashScreen.Instance.ButtonsActive && isMouseOver)

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class SplashScreenPlayButton : SplashScreenButton
 {
-	public SplashScreenPlayButton()
-	{
-	}
-
 	void OnMouseUp()
 	{
 		// Needs both an active splash screen and the pointer still over the button.

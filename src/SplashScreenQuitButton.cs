@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class SplashScreenQuitButton : SplashScreenButton
 {
-	public SplashScreenQuitButton()
-	{
-	}
-
 	void OnMouseUp()
 	{
 		if (SplashScreen.Instance.ButtonsActive && isMouseOver)
